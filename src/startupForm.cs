@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.IO;
+using System.Configuration;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using static Microsoft.VisualBasic.Conversion;
@@ -20,9 +21,9 @@ namespace DrataZa
         public startupForm()
         {
             Load += new EventHandler(startupForm_Load);
-            VersionURL = "https://updates.example/assistant/version.txt";
-            exeURL = "https://updates.example/assistant/Assistant.exe";
-            updaterURL = "https://updates.example/assistant/update.exe";
+            VersionURL = ConfigurationManager.AppSettings["UpdateURL"] + "version.txt";
+            exeURL = ConfigurationManager.AppSettings["UpdateURL"] + "Assistant.exe";
+            updaterURL = ConfigurationManager.AppSettings["UpdateURL"] + "update.exe";
             InitializeComponent();
         }
         // This is the startup function. Like the name suggests, it check for updates, and downloads/replaces newer files.
@@ -37,7 +38,7 @@ namespace DrataZa
             if ((!(My.MyProject.Computer.FileSystem.FileExists("version.txt"))|!(My.MyProject.Computer.FileSystem.FileExists("Assistant.exe"))))
             {
                 DownloadFile(exeURL, "Assistant.exe");
-                Interaction.Shell("Assistant.exe", AppWinStyle.NormalFocus, false, -1);
+                Interaction.Shell(Path.GetFullPath("Assistant.exe"), AppWinStyle.NormalFocus, false, -1);
                 ProjectData.EndApp();
             }
             // Next we try and read the version.txt file. if its version can't be parsed, we just delete it, download the assistant and shell. Otherwise we continue.
@@ -68,7 +69,7 @@ namespace DrataZa
                     Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
                 DownloadFile(exeURL, "Assistant.exe");
-                Interaction.Shell("Assistant.exe", AppWinStyle.NormalFocus, false, -1);
+                Interaction.Shell(Path.GetFullPath("Assistant.exe"), AppWinStyle.NormalFocus, false, -1);
                 ProjectData.EndApp();
             }
             Console.WriteLine("Current Version: " + curVersion.ToString());
@@ -116,8 +117,8 @@ namespace DrataZa
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             Console.WriteLine("Latest version found: " + newVersion.ToString());
-            // We compare the online version to this application's version.
-            if ((newVersion.CompareTo(My.MyProject.Application.Info.Version) > 0) && My.MyProject.Computer.FileSystem.FileExists("Assistant.exe"))
+            // We compare the online version to the installed Assistant's version from version.txt.
+            if ((newVersion.CompareTo(curVersion) > 0) && My.MyProject.Computer.FileSystem.FileExists("Assistant.exe"))
             {
                 // First we try to delete the old Assistant.exe file.
                 // if we CAN'T delete it, we just throw a critical error and kill the updater.
@@ -144,7 +145,7 @@ namespace DrataZa
             if ((Interaction.MsgBox("You are missing the Assistant.exe file! Would you like to download the latest version from GitHub?", MsgBoxStyle.YesNo | MsgBoxStyle.Question, "Download missing file?") == MsgBoxResult.Yes && My.MyProject.Computer.Network.IsAvailable))
             {
                 DownloadFile(exeURL, "Assistant.exe");
-                Interaction.Shell("Assistant.exe", AppWinStyle.NormalFocus, false, -1);
+                Interaction.Shell(Path.GetFullPath("Assistant.exe"), AppWinStyle.NormalFocus, false, -1);
             }
         }
         // This is a custom DownloadFile function that tries to make error handling easier to manage and easier to read/understnad.
@@ -197,7 +198,7 @@ namespace DrataZa
         {
             if (My.MyProject.Computer.FileSystem.FileExists("Assistant.exe"))
             {
-                Interaction.Shell("Assistant.exe", AppWinStyle.NormalFocus, false, -1);
+                Interaction.Shell(Path.GetFullPath("Assistant.exe"), AppWinStyle.NormalFocus, false, -1);
                 ProjectData.EndApp();
             }
             else
