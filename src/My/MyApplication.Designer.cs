@@ -1,7 +1,5 @@
 #pragma warning disable 1591
 
-using System;
-
 namespace DrataZa.My {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "11.0.0.0")]
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
