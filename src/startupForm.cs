@@ -1,7 +1,6 @@
 using DrataZa.My;
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.IO;
 using System.Configuration;
 using Microsoft.VisualBasic;
@@ -28,7 +27,6 @@ namespace DrataZa
         }
         // This is the startup function. Like the name suggests, it check for updates, and downloads/replaces newer files.
         // This is also where the assitant program is launched.
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void startupForm_Load(object sender, EventArgs e)
         {
             // First we check to see if we have the version.txt file and the Assistant.exe file.
@@ -77,7 +75,6 @@ namespace DrataZa
             ProjectData.EndApp();
         }
         // This function's job is to check the website for a new version of the file. If no new version found, assistant is launched. Otherwise it attempts to download the new version and then launch it.
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void CheckVersion()
         {
             // First we check to see if, for some reason the tmp_version.txt file exists.
@@ -150,7 +147,6 @@ namespace DrataZa
         }
         // This is a custom DownloadFile function that tries to make error handling easier to manage and easier to read/understnad.
         // It just wrap the built in network func and adds deleting file and wrapping error checks.
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void DownloadFile(string url, string name)
         {
             // First it checks to see if both parameters are valid.
@@ -193,7 +189,6 @@ namespace DrataZa
         }
         // This is a very simple function. It basically just checks to see if Assistant.exe exists, and if it does, then we shell it and end the updater.
         // Otherwise the user is asked whether to download it.
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void LaunchAssistant()
         {
             if (My.MyProject.Computer.FileSystem.FileExists("Assistant.exe"))
