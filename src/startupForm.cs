@@ -45,11 +45,9 @@ namespace DrataZa
             {
                 curVersion = new Version(versionLines[0]);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 curVersion = null;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             // Check to see if we have properly converted the version.txt file into a Version object. if we couldn't then we simply download and start the Assistant.
             if (curVersion is null)
@@ -59,12 +57,10 @@ namespace DrataZa
                 {
                     My.MyProject.Computer.FileSystem.DeleteFile("version.txt");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     Interaction.MsgBox("The version.txt file is in the wrong format. The updater cannot read/delete this file. Please manually delete it and relaunch update.exe", MsgBoxStyle.Critical, "Critial Error");
                     ProjectData.EndApp();
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
                 DownloadFile(exeURL, "Assistant.exe");
                 Interaction.Shell(Path.GetFullPath("Assistant.exe"), AppWinStyle.NormalFocus, false, -1);
@@ -85,12 +81,10 @@ namespace DrataZa
                 {
                     My.MyProject.Computer.FileSystem.DeleteFile("tmp_version.txt");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     Interaction.MsgBox("Unable to delete tmp_version.txt! If the file is open in another program please close it and run this updater again!", MsgBoxStyle.Critical, "Error!");
                     ProjectData.EndApp();
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
             }
             // Next we download the online version file to the tmp_version.txt file. 
@@ -104,14 +98,12 @@ namespace DrataZa
                 newVersion = null;
                 newVersion = new Version(lines[0]);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Interaction.MsgBox("Invalid version text file downloaded! Unable to verify this version of the app. The updater will now close and attempt to launch the assistant.", MsgBoxStyle.Critical, "Fatal error!");
                 LaunchAssistant();
                 newVersion = null;
                 ProjectData.EndApp();
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             Console.WriteLine("Latest version found: " + newVersion.ToString());
             // We compare the online version to the installed Assistant's version from version.txt.
@@ -125,10 +117,8 @@ namespace DrataZa
                 }
                 catch (Exception ex)
                 {
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     Interaction.MsgBox("Your app needs to be updated but the updater couldn't delete the old Assistant.exe file because of the following error: " + ex.Message.ToString() + "\r\nPlease delete the Assistant.exe file manually and restart update.exe", MsgBoxStyle.Critical, "Critical Error");
                     ProjectData.EndApp();
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
                 Console.WriteLine("Downloading Assistant.exe");
                 // Next we use the download file command of the web client to (faster) and easier Internet functionality.
@@ -167,10 +157,8 @@ namespace DrataZa
                     }
                     catch (Exception ex)
                     {
-                        Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                         Interaction.MsgBox("The updater is trying to download and replace the file '" + name + "' but it can't because when it tries to delete the old file the following error occurs: '" + ex.Message.ToString() + "'\r\n\r\nThe updater will now close. Please try relaunching it.", MsgBoxStyle.Critical, "Critical Error!");
                         ProjectData.EndApp();
-                        Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                     }
                 }
                 // Finally we attepmt to download the file. if we come accross any errors, just display a message and kill the app.
@@ -180,10 +168,8 @@ namespace DrataZa
                 }
                 catch (Exception ex)
                 {
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                     Interaction.MsgBox("There was an error while downloading a file. The updater will now close.\r\nError: '" + ex.Message.ToString() + "'", MsgBoxStyle.Critical, "Error!");
                     ProjectData.EndApp();
-                    Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 }
             }
         }
