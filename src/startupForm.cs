@@ -95,7 +95,6 @@ namespace DrataZa
             // We convert the downloaded text into a Version object, which has built in methods for comparing versions.
             try
             {
-                newVersion = null;
                 newVersion = new Version(lines[0]);
             }
             catch (Exception)
@@ -117,7 +116,7 @@ namespace DrataZa
                 }
                 catch (Exception ex)
                 {
-                    Interaction.MsgBox("Your app needs to be updated but the updater couldn't delete the old Assistant.exe file because of the following error: " + ex.Message.ToString() + "\r\nPlease delete the Assistant.exe file manually and restart update.exe", MsgBoxStyle.Critical, "Critical Error");
+                    Interaction.MsgBox("Your app needs to be updated but the updater couldn't delete the old Assistant.exe file because of the following error: " + ex.Message + "\r\nPlease delete the Assistant.exe file manually and restart update.exe", MsgBoxStyle.Critical, "Critical Error");
                     ProjectData.EndApp();
                 }
                 Console.WriteLine("Downloading Assistant.exe");
@@ -157,7 +156,7 @@ namespace DrataZa
                     }
                     catch (Exception ex)
                     {
-                        Interaction.MsgBox("The updater is trying to download and replace the file '" + name + "' but it can't because when it tries to delete the old file the following error occurs: '" + ex.Message.ToString() + "'\r\n\r\nThe updater will now close. Please try relaunching it.", MsgBoxStyle.Critical, "Critical Error!");
+                        Interaction.MsgBox("The updater is trying to download and replace the file '" + name + "' but it can't because when it tries to delete the old file the following error occurs: '" + ex.Message + "'\r\n\r\nThe updater will now close. Please try relaunching it.", MsgBoxStyle.Critical, "Critical Error!");
                         ProjectData.EndApp();
                     }
                 }
@@ -168,7 +167,7 @@ namespace DrataZa
                 }
                 catch (Exception ex)
                 {
-                    Interaction.MsgBox("There was an error while downloading a file. The updater will now close.\r\nError: '" + ex.Message.ToString() + "'", MsgBoxStyle.Critical, "Error!");
+                    Interaction.MsgBox("There was an error while downloading a file. The updater will now close.\r\nError: '" + ex.Message + "'", MsgBoxStyle.Critical, "Error!");
                     ProjectData.EndApp();
                 }
             }
